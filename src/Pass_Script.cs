@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class Pass_Script : MonoBehaviour {
+
+	// A reference to the ball controller
+	public GameObject sphere;
+
+	void Update () {
+		for(int i=0; i<Input.touchCount; i++){
+			Touch touch = Input.touches[i];
+			// Every touch rewrites the flag, so the last touch in the list decides it. With no
+			// touches, the flag keeps its previous value.
+			if(touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position)){				
+				sphere.GetComponent<Sphere>().pressiPhonePassButton = true;				
+			}else{
+				sphere.GetComponent<Sphere>().pressiPhonePassButton = false;
+			}
+		}
+
+	}
+		
+}

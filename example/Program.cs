@@ -1,0 +1,83 @@
+using System;
+using System.Globalization;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// Starts the game on the team selection screen and plays the commands read from standard input,
+/// one a line, as Unity's input would come: frames, click, key, axis, touch, load, open, show.
+/// </summary>
+public static class Program {
+
+	const float frameTime = 1 / 30.0f;
+
+	public static void Main () {
+		Scenes.Start();
+		string line;
+		while((line = Console.ReadLine()) != null){
+			string[] words = line.Split(new[] {' '}, StringSplitOptions.RemoveEmptyEntries);
+			if(words.Length == 0 || words[0].StartsWith("#")) continue;
+			try {
+				Command(words);
+			} catch(Exception e) {
+				Console.WriteLine("cannot " + line + ": " + e.Message);
+			}
+		}
+	}
+
+	static void Command (string[] words) {
+		switch(words[0]){
+		case "frames":
+			for(int i = int.Parse(words[1]); i > 0; i--) Engine.Frame(frameTime);
+			break;
+		case "click":
+			GameObject button = Active(words[1]);
+			Engine.Run(() => button.SendMessage(words.Length > 2 ? words[2] : "OnClick"));
+			break;
+		case "key":
+			KeyCode key = (KeyCode)Enum.Parse(typeof(KeyCode), words[1]);
+			if(words[2] == "down") Input.keys.Add(key); else Input.keys.Remove(key);
+			break;
+		case "axis":
+			Input.horizontal = float.Parse(words[1], CultureInfo.InvariantCulture);
+			Input.vertical = float.Parse(words[2], CultureInfo.InvariantCulture);
+			break;
+		case "touch":
+			Rect area = Active(words[1]).GetComponent<GUITexture>().pixelInset;
+			TouchPhase phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), words[2]);
+			Input.touches = new[] {new Touch {phase = phase, position = new Vector2(area.x + area.width / 2, area.y + area.height / 2)}};
+			Engine.Frame(frameTime);
+			Input.touches = new Touch[0];
+			break;
+		case "load":
+			Engine.Run(() => Application.LoadLevel(words[1]));
+			break;
+		case "open":
+			Engine.Run(() => UnityEngine.Object.Instantiate(Resources.Load(words[1])));
+			break;
+		case "show":
+			Show(Engine.objects.Find(o => o.name == words[1]) ?? throw new ArgumentException("no object " + words[1]));
+			break;
+		default:
+			throw new ArgumentException("unknown command");
+		}
+	}
+
+	static GameObject Active (string name) {
+		return GameObject.Find(name) ?? throw new ArgumentException("no active object " + name);
+	}
+
+	// What the screen would show of an object.
+	static void Show (GameObject o) {
+		Console.WriteLine(o.name + " active=" + o.activeInHierarchy + " position=" + o.transform.position);
+		foreach(Component c in o.GetComponents<Component>()){
+			string fields = "";
+			foreach(FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)){
+				object value = f.GetValue(c);
+				UnityEngine.Object named = value as UnityEngine.Object;
+				fields += " " + f.Name + "=" + (named != null ? named.name : value is UnityEngine.Object || value == null ? "null" : value);
+			}
+			Console.WriteLine("  " + c.GetType().Name + fields);
+		}
+	}
+}

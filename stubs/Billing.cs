@@ -1,0 +1,14 @@
+// Stand-in for the store billing plug-ins (Google Play billing and iOS StoreKit), not a store: a
+// purchase is always refused as unpaid, so the success events are never raised here.
+using System;
+using UnityEngine;
+
+public class GameBillingManager {
+	public static event Action<string> itemPurchaseSuccessfullEvent;
+
+	public static void purchase (string key) { Debug.Log("Billing: purchase of " + key + " refused, not paid"); }
+}
+
+public class IOS_StoreKitManagerScript {
+	public static event Action<string> itemPurchaseSuccessfullEvent;
+}

@@ -15,17 +15,18 @@ public static class Program {
 		Scenes.Start();
 		string line;
 		while((line = Console.ReadLine()) != null){
-			string[] words = line.Split(new[] {' '}, StringSplitOptions.RemoveEmptyEntries);
-			if(words.Length == 0 || words[0].StartsWith("#")) continue;
 			try {
-				Command(words);
+				Command(line);
 			} catch(Exception e) {
-				Console.WriteLine("cannot " + line + ": " + e.Message);
+				Console.WriteLine("cannot " + line.Trim() + ": " + e.Message);
 			}
 		}
 	}
 
-	static void Command (string[] words) {
+	// One command line; the tests play theirs through here too.
+	public static void Command (string line) {
+		string[] words = line.Split(new[] {' '}, StringSplitOptions.RemoveEmptyEntries);
+		if(words.Length == 0 || words[0].StartsWith("#")) return;
 		switch(words[0]){
 		case "frames":
 			for(int i = int.Parse(words[1]); i > 0; i--) Engine.Frame(frameTime);

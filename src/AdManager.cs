@@ -73,13 +73,13 @@ public class AdManager : MonoBehaviour
 			// own separate draw, so a visit can get both, one or neither.
 			if(Constants.fOnBecomeActiveShowAfterCount >= findRandomNumber())
 			{
-				// The dispatch methods check this flag as well as the priority. It is only ever
-				// set to true in this class, so any later reset has to happen elsewhere.
+				// The dispatch methods check this flag as well as the priority. It is set to
+				// true here, and the network's UI manager clears it once its ad is shown.
 				Constants.shouldAdDisplay = true;
 				
 				// Priorities are tried from 1 to 6 in ascending order. Each network's setting
-				// holds its priority as text. Nothing here clears shouldAdDisplay between passes,
-				// so every network whose number falls in 1 to 6 is called, in that order. A
+				// holds its priority as text. The first network that shows an ad clears
+				// shouldAdDisplay, so the later priorities of this pass show nothing. A
 				// network set to 0 or to 7 or above is never reached.
 				for(int j=1;j<7;j++)
 				{

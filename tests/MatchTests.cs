@@ -1,0 +1,126 @@
+using UnityEngine;
+using Xunit;
+
+public class MatchTests : GameTest {
+
+	static float Z (string name) { return GameObject.Find(name).transform.position.z; }
+
+	[Fact]
+	public void UserKickOffPassReachesATeammateWhoRunsAndShoots () {
+		KickOff();
+		GameObject receiver = GameObject.Find("Player2");
+		Assert.Equal(receiver, Ball.owner);
+		Assert.Equal(receiver, Ball.inputPlayer);
+		Assert.Equal(Player_Script.Player_State.CONTROLLING, Player("Player2").state);
+		Assert.Equal(InGameState_Script.InGameState.PLAYING, InGame.state);
+		Assert.Equal(1, GameStatsScript.ownTeamPasses);
+
+		float z = Z("Player2");
+		Play("axis 0 1", "frames 15", "axis 0 0");
+		Assert.True(Z("Player2") > z + 0.5f);
+		Assert.Equal(receiver, Ball.owner);
+
+		Play("key LeftControl down", "frames 2", "key LeftControl up");
+		Assert.Null(Ball.owner);
+		Assert.True(Ball.GetComponent<Rigidbody>().velocity.z > 25);
+	}
+
+	[Fact]
+	public void TouchPassButtonKicksOffAndSprintButtonDoublesTheRun () {
+		Play("click StartButton", "frames 40", "touch PassButton Ended", "frames 30");
+		Assert.Equal(GameObject.Find("Player2"), Ball.owner);
+		Assert.Equal(1, GameStatsScript.ownTeamPasses);
+
+		Play("axis 0 1", "frames 40");
+		float z = Z("Player2");
+		Play("frames 10");
+		float walk = Z("Player2") - z;
+		Play("touch SprintButton Stationary");
+		Assert.True(ControllerScript.sprintEnabled);
+		z = Z("Player2");
+		Play("frames 10");
+		Assert.InRange((Z("Player2") - z) / walk, 1.9f, 2.1f);
+		Play("touch SprintButton Ended");
+		Assert.False(ControllerScript.sprintEnabled);
+	}
+
+	[Fact]
+	public void OpponentTakesTheBallAttacksAndShootsNearTheGoal () {
+		KickOff();
+		for(int i = 0; i < 150 && Ball.owner.tag == "PlayerTeam1"; i++) Play("frames 1");
+		GameObject thief = Ball.owner;
+		Assert.Equal("OponentTeam", thief.tag);
+		Assert.Equal(Player_Script.Player_State.OPONENT_ATTACK, thief.GetComponent<Player_Script>().state);
+
+		// Carried to 15 from the goal, it shoots, downwards in z.
+		thief.transform.position = new Vector3(0, 0, -35);
+		thief.transform.LookAt(new Vector3(0, 0, -50));
+		Ball.transform.position = new Vector3(0, 0.3f, -35.9f);
+		Play("frames 10");
+		Assert.Equal(1, GameStatsScript.otherTeamAttacks);
+		Assert.Null(Ball.owner);
+		Assert.True(Ball.GetComponent<Rigidbody>().velocity.z < -20);
+	}
+
+	[Fact]
+	public void KeeperWithTheBallSendsEveryoneBackThenKicksItOut () {
+		KickOff();
+		Ball.owner = null;
+		Ball.transform.position = new Vector3(0.5f, 0.3f, -48);
+		Play("frames 2");
+		GoalKeeper_Script keeper = Find<GoalKeeper_Script>("GoalKeeper");
+		Assert.Equal(GoalKeeper_Script.GoalKeeper_State.UP_WITH_BALL, keeper.state);
+		Assert.Equal(keeper.gameObject, Ball.owner);
+		foreach(string player in new[] {"Player1", "Player2", "Player3", "Player4", "Oponent1", "Oponent4"}){
+			Assert.Equal(Player_Script.Player_State.GO_ORIGIN, Player(player).state);
+		}
+
+		Play("frames 70");
+		Assert.Equal(GoalKeeper_Script.GoalKeeper_State.RESTING, keeper.state);
+		Assert.NotEqual(keeper.gameObject, Ball.owner);
+		Assert.True(Z("Ball") > -45);
+	}
+
+	[Fact]
+	public void GoalIsCountedReplayedWithTheHudHiddenThenTheOtherSideKicksOff () {
+		KickOff();
+		GameObject scorer = GameObject.Find("Player2"), joyStick = GameObject.Find("Joystick"), camera = Engine.objects.Find(o => o.name == "ReplayCameraTeam1");
+		scorer.transform.position = new Vector3(2, 0, 25);
+		scorer.transform.LookAt(new Vector3(2, 0, 50));
+		Play("frames 10", "key LeftControl down", "frames 2", "key LeftControl up");
+		for(int i = 0; i < 60 && InGame.score_local == 0; i++) Play("frames 1", "show Ball");
+		System.IO.File.WriteAllText("/tmp/out.txt", output.ToString());
+		Assert.Equal(1, InGame.score_local);
+		Assert.Equal(0, InGame.score_visiting);
+		Assert.Equal(1, Printed("GOAL 1 - 0"));
+
+		Play("frames 1");
+		Assert.Equal(InGameState_Script.InGameState.GOAL, InGame.state);
+		Assert.False(joyStick.activeSelf);
+		Assert.True(camera.activeSelf);
+		Assert.True(Z("Ball") < 40);
+
+		Play("frames 60");
+		Assert.Equal(InGameState_Script.InGameState.PLAYING, InGame.state);
+		Assert.Equal(1, GameStatsScript.otherTeamPasses);
+		Play("frames 30");
+		Assert.True(joyStick.activeSelf);
+		Assert.False(camera.activeSelf);
+	}
+
+	[Fact]
+	public void ClockRunsOnlyInPlayAndStopsAtHalfTimeWithTheSummary () {
+		ControllerScript.setGamePlayTimeFactor(1);
+		Play("click StartButton", "frames 40");
+		Assert.Equal(0, InGameState_Script.gameTime);
+		Play("key Space down", "frames 1", "key Space up", "frames 30");
+		Assert.InRange(InGameState_Script.gameTime, 0.7f, 0.8f);
+
+		InGameState_Script.gameTime = 44.9f;
+		Play("frames 5");
+		Assert.Equal(45, InGameState_Script.gameTime);
+		Assert.Equal(InGameState_Script.InGameState.RESTING, InGame.state);
+		Assert.Equal(Player_Script.Player_State.RESTING, Player("Oponent2").state);
+		Assert.NotNull(GameObject.Find("SummaryMenu(Clone)"));
+	}
+}

@@ -29,6 +29,8 @@ public static class Scenes {
 			return ui;
 		});
 		Engine.Run(() => Application.LoadLevel("TeamSelectionScene"));
+		// The first frame is shown before any input can come.
+		Engine.Frame(1 / 30.0f);
 	}
 
 	static GameObject Kept (string name) {

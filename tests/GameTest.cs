@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -14,11 +17,13 @@ public abstract class GameTest : IDisposable {
 	readonly TextWriter console = Console.Out;
 	protected readonly StringWriter output = new StringWriter();
 
+	// The settings and flags as the game starts with them, put back before each test.
+	static readonly Dictionary<FieldInfo, object> fresh = typeof(Constants).GetFields().Concat(typeof(ControllerScript).GetFields())
+		.Where(f => f.IsStatic && !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
+
 	protected GameTest () {
+		foreach(KeyValuePair<FieldInfo, object> field in fresh) field.Key.SetValue(null, field.Value);
 		PlayerPrefs.DeleteAll();
-		typeof(Constants).TypeInitializer.Invoke(null, null);
-		ControllerScript.isTorunament = ControllerScript.sprintEnabled = ControllerScript.playerForceSnatchEnabled = false;
-		ControllerScript.team1 = ControllerScript.team2 = "";
 		GooglePlayConnection.state = GPConnectionState.STATE_DISCONNECTED;
 		Console.SetOut(output);
 		Scenes.Start();

@@ -44,11 +44,18 @@ public class MatchTests : GameTest {
 		Assert.False(ControllerScript.sprintEnabled);
 	}
 
+	static GameObject OpponentSteals () {
+		for(int i = 0; i < 300 && (Ball.owner == null || Ball.owner.tag != "OponentTeam"); i++) Play("frames 1");
+		return Ball.owner;
+	}
+
 	[Fact]
-	public void OpponentTakesTheBallAttacksAndShootsNearTheGoal () {
-		KickOff();
-		for(int i = 0; i < 150 && Ball.owner.tag == "PlayerTeam1"; i++) Play("frames 1");
-		GameObject thief = Ball.owner;
+	public void OpponentChasesTheLooseBallTakesItAttacksAndShootsNearTheGoal () {
+		Play("click StartButton", "frames 40", "key Space down", "frames 2", "key Space up", "frames 5");
+		Assert.Null(Ball.owner);
+		Assert.Equal(Player_Script.Player_State.STOLE_BALL, Player("Oponent1").state);
+		Assert.Equal(Player_Script.Player_State.MOVE_AUTOMATIC, Player("Oponent2").state);
+		GameObject thief = OpponentSteals();
 		Assert.Equal("OponentTeam", thief.tag);
 		Assert.Equal(Player_Script.Player_State.OPONENT_ATTACK, thief.GetComponent<Player_Script>().state);
 
@@ -60,6 +67,21 @@ public class MatchTests : GameTest {
 		Assert.Equal(1, GameStatsScript.otherTeamAttacks);
 		Assert.Null(Ball.owner);
 		Assert.True(Ball.GetComponent<Rigidbody>().velocity.z < -20);
+	}
+
+	[Fact]
+	public void UserWithoutTheBallTacklesAndForceSnatchTakesItBack () {
+		Play("click StartButton", "frames 40", "key Space down", "frames 2", "key Space up", "frames 8", "key Space down", "frames 1", "key Space up");
+		Assert.Null(Ball.owner);
+		Assert.Equal(Player_Script.Player_State.TACKLE, Player("Player2").state);
+		GameObject thief = OpponentSteals();
+		Play("frames 20");
+		Assert.Equal(thief, Ball.owner);
+		ControllerScript.playerForceSnatchEnabled = true;
+		for(int i = 0; i < 90 && (Ball.owner == null || Ball.owner.tag != "PlayerTeam1"); i++) Play("frames 1");
+		Assert.Equal("PlayerTeam1", Ball.owner.tag);
+		Assert.Equal(Player_Script.Player_State.TACKLE, Ball.owner.GetComponent<Player_Script>().state);
+		Assert.False(ControllerScript.playerForceSnatchEnabled);
 	}
 
 	[Fact]

@@ -45,7 +45,7 @@ public class ScreensTests : GameTest {
 		Play("click FacebookShareButton");
 		Assert.Equal("switch_of", sharing.spriteName);
 		Assert.False(ControllerScript.isFacebookSharingEnabled());
-		Assert.Equal(1, Printed("Analytics screen MUSIC_OFF") + Printed("Analytics screen MUSIC_ON") - Printed("Analytics screen FACEBOOK_SHARING_OFF"));
+		Assert.Equal(new[] {1, 1, 1}, new[] {Printed("Analytics screen MUSIC_OFF"), Printed("Analytics screen MUSIC_ON"), Printed("Analytics screen FACEBOOK_SHARING_OFF")});
 
 		Play("click LeftArrow", "click LeftArrow");
 		Assert.Equal("1", Find<UILabel>("TimeLabel").text);

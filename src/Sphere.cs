@@ -29,6 +29,7 @@ public class Sphere : MonoBehaviour {
 			ControllerScript.playerPassEnabled = true;
 			pressiPhonePassButton = false;
 		}
+		// Just out of the owner's reach, so that only another player's touch changes hands.
 		if(owner != null){
 			transform.position = owner.transform.position + owner.transform.forward * 0.9f + new Vector3(0, 0.3f, 0);
 			GetComponent<Rigidbody>().velocity = Vector3.zero;

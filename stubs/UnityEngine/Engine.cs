@@ -137,9 +137,10 @@ namespace UnityEngine {
 		// frame, OnCollisionStay on the next ones.
 		static void Physics(float dt) {
 			if (dt <= 0) return;
-			List<Collider> colliders = Live().OfType<Collider>().ToList();
+			List<Component> live = Live();
+			List<Collider> colliders = live.OfType<Collider>().ToList();
 			HashSet<Tuple<Collider, Collider>> now = new HashSet<Tuple<Collider, Collider>>();
-			foreach (Rigidbody body in Live().OfType<Rigidbody>()) {
+			foreach (Rigidbody body in live.OfType<Rigidbody>()) {
 				body.Step(dt);
 				Collider a = body.GetComponent<Collider>();
 				if (a == null) continue;

@@ -5,7 +5,8 @@ using UnityEngine;
 
 /// <summary>
 /// Starts the game on the team selection screen and plays the commands read from standard input,
-/// one a line, as Unity's input would come: frames, click, key, axis, touch, load, open, show.
+/// one a line, as Unity's input would come: frames, click, key, axis, touch, load, open, show, and
+/// tournament, snatch and ads for the callers that are not part of this code.
 /// </summary>
 public static class Program {
 
@@ -55,6 +56,22 @@ public static class Program {
 			break;
 		case "open":
 			Engine.Run(() => UnityEngine.Object.Instantiate(Resources.Load(words[1])));
+			break;
+		case "tournament":
+			// The main menu's tournament and its rounds: team 1 keeps the pick, an opponent is drawn.
+			ControllerScript.isTorunament = true;
+			TorunametManagerScript.instance.tournamentProgressStatus = int.Parse(words[1]);
+			ControllerScript.team2 = string.Empty;
+			Engine.Run(() => Application.LoadLevel("TeamSelectionScene"));
+			break;
+		case "snatch":
+			// The HUD's snatch button.
+			ControllerScript.playerForceSnatchEnabled = true;
+			break;
+		case "ads":
+			// The main menu, the pause button, the more-games button and the return to the app.
+			Constants.currentState = (Constants.States)Enum.Parse(typeof(Constants.States), words[1]);
+			Engine.Run(() => GameObject.FindGameObjectWithTag("UI").GetComponent<AdManager>().ChangeState());
 			break;
 		case "show":
 			Show(Engine.objects.Find(o => o.name == words[1]) ?? throw new ArgumentException("no object " + words[1]));

@@ -77,7 +77,7 @@ public class MatchTests : GameTest {
 		GameObject thief = OpponentSteals();
 		Play("frames 20");
 		Assert.Equal(thief, Ball.owner);
-		ControllerScript.playerForceSnatchEnabled = true;
+		Play("snatch");
 		for(int i = 0; i < 90 && (Ball.owner == null || Ball.owner.tag != "PlayerTeam1"); i++) Play("frames 1");
 		Assert.Equal("PlayerTeam1", Ball.owner.tag);
 		Assert.Equal(Player_Script.Player_State.TACKLE, Ball.owner.GetComponent<Player_Script>().state);

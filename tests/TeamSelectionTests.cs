@@ -43,18 +43,16 @@ public class TeamSelectionTests : GameTest {
 
 	[Fact]
 	public void TournamentDrawsAnOpponentOtherThanTheFirstAndLocksTeam1FromTheSemiFinal () {
-		ControllerScript.isTorunament = true;
 		for(int i = 0; i < 30; i++){
-			ControllerScript.team2 = "";
-			Play("load TeamSelectionScene");
+			Play("tournament 1");
 			Assert.NotEqual("Argentina", ControllerScript.team2);
 		}
-		TorunametManagerScript.instance.tournamentProgressStatus = 2;
-		ControllerScript.team1 = "Italy";
-		ControllerScript.team2 = "France";
-		Play("load TeamSelectionScene", "frames 1");
-		Assert.Equal("Italy", Logo(1));
-		Assert.Equal("France", Logo(2));
+		Play("frames 1", "click DownArrow_1");
+		string pick = ControllerScript.team1;
+		Assert.NotEqual("Argentina", pick);
+		Play("tournament 2", "frames 1");
+		Assert.Equal(pick, Logo(1));
+		Assert.Equal(ControllerScript.team2, Logo(2));
 		Assert.Null(GameObject.Find("UpArrow_1"));
 		Assert.Null(GameObject.Find("DownArrow_1"));
 		Assert.NotNull(GameObject.Find("UpArrow_2"));

@@ -103,7 +103,11 @@ public class SettingsMenuListener : MonoBehaviour {
 			
 		} else if (gameObject.name.Equals ("RemoveAds")) {
 			
+			Instantiate(Resources.Load("SubMenus/RemoveAdsDialog"));
+			
 		}else if (gameObject.name.Equals ("RestorePurchases")) {
+			
+			GameBillingManager.restorePurchases();
 			
 		}else if(gameObject.name.Equals ("LeaderboardButton")){
 			

@@ -60,6 +60,11 @@ public class ScreensTests : GameTest {
 		Assert.Equal(2, Printed("Google Play leaderboard leaderboard_score"));
 		Assert.Equal(1, Printed("Google Play connected"));
 
+		Play("click RemoveAds", "frames 1", "click ConfirmPurchaseButton", "click CloseDialogButton", "click RestorePurchases");
+		Assert.Equal(1, Printed("removeads refused, not paid"));
+		Assert.Equal(1, Printed("Billing: no purchase restored"));
+		Assert.True(StoreItemsManagerScript.shouldDisplayAds());
+
 		Play("click CloseButton");
 		Assert.False(Open("SettingsMenu(Clone)"));
 		StoreItemsManagerScript.turnOffAds();

@@ -66,7 +66,9 @@ public class InGameState_Script : MonoBehaviour {
 
 	private bool inGoal(Transform goal){
 		Vector3 relative = goal.InverseTransformPoint(sphere.transform.position);
-		return relative.z < 0 && Mathf.Abs(relative.x) < 3.66f && relative.y < 2.44f;
+		// Just behind the line, within the goal's depth: a ball that misses and comes down far
+		// behind the goal stays in play.
+		return relative.z < 0 && relative.z > -2 && Mathf.Abs(relative.x) < 3.66f && relative.y < 2.44f;
 	}
 
 	private void goal(string concedingTeam, GameObject replayCamera){

@@ -110,8 +110,7 @@ public class MatchTests : GameTest {
 		scorer.transform.position = new Vector3(2, 0, 25);
 		scorer.transform.LookAt(new Vector3(2, 0, 50));
 		Play("frames 10", "key LeftControl down", "frames 2", "key LeftControl up");
-		for(int i = 0; i < 60 && InGame.score_local == 0; i++) Play("frames 1", "show Ball");
-		System.IO.File.WriteAllText("/tmp/out.txt", output.ToString());
+		for(int i = 0; i < 60 && InGame.score_local == 0; i++) Play("frames 1");
 		Assert.Equal(1, InGame.score_local);
 		Assert.Equal(0, InGame.score_visiting);
 		Assert.Equal(1, Printed("GOAL 1 - 0"));
@@ -128,6 +127,19 @@ public class MatchTests : GameTest {
 		Play("frames 30");
 		Assert.True(joyStick.activeSelf);
 		Assert.False(camera.activeSelf);
+	}
+
+	[Fact]
+	public void OnlyABallJustBehindTheLineBetweenThePostsIsAGoal () {
+		KickOff();
+		Ball.owner = null;
+		Ball.transform.position = new Vector3(3.5f, 0.3f, -70.5f);
+		Play("frames 2");
+		Assert.Equal(0, InGame.score_visiting);
+		Assert.Equal(InGameState_Script.InGameState.PLAYING, InGame.state);
+		Ball.transform.position = new Vector3(3.5f, 0.3f, -51);
+		Play("frames 1");
+		Assert.Equal(1, InGame.score_visiting);
 	}
 
 	[Fact]

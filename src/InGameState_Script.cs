@@ -22,6 +22,7 @@ public class InGameState_Script : MonoBehaviour {
 	public Transform localGoal;
 	public Transform visitingGoal;
 	private string kickOffTeam = "PlayerTeam1";
+	private Vector3 lastBallPosition;
 
 	private List<Player_Script> players = new List<Player_Script>();
 
@@ -62,13 +63,14 @@ public class InGameState_Script : MonoBehaviour {
 			stopPlay(InGameState.RESTING);
 			Instantiate(Resources.Load("SubMenus/SummaryMenu"));
 		}
+		lastBallPosition = sphere.transform.position;
 	}
 
 	private bool inGoal(Transform goal){
 		Vector3 relative = goal.InverseTransformPoint(sphere.transform.position);
-		// Just behind the line, within the goal's depth: a ball that misses and comes down far
-		// behind the goal stays in play.
-		return relative.z < 0 && relative.z > -2 && Mathf.Abs(relative.x) < 3.66f && relative.y < 2.44f;
+		// Just crossed the line from the field, within the goal's depth: a ball that misses and
+		// comes down far behind the goal stays in play, and one coming in from behind is no goal.
+		return goal.InverseTransformPoint(lastBallPosition).z >= 0 && relative.z < 0 && relative.z > -2 && Mathf.Abs(relative.x) < 3.66f && relative.y < 2.44f;
 	}
 
 	private void goal(string concedingTeam, GameObject replayCamera){

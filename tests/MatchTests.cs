@@ -139,6 +139,11 @@ public class MatchTests : GameTest {
 		Assert.Equal(InGameState_Script.InGameState.PLAYING, InGame.state);
 		Ball.transform.position = new Vector3(3.5f, 0.3f, -51);
 		Play("frames 1");
+		Assert.Equal(0, InGame.score_visiting);
+		Ball.transform.position = new Vector3(3.5f, 0.3f, -49);
+		Play("frames 1");
+		Ball.transform.position = new Vector3(3.5f, 0.3f, -51);
+		Play("frames 1");
 		Assert.Equal(1, InGame.score_visiting);
 	}
 

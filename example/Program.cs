@@ -45,9 +45,12 @@ public static class Program {
 			Input.vertical = float.Parse(words[2], CultureInfo.InvariantCulture);
 			break;
 		case "touch":
-			Rect area = Active(words[1]).GetComponent<GUITexture>().pixelInset;
-			TouchPhase phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), words[2]);
-			Input.touches = new[] {new Touch {phase = phase, position = new Vector2(area.x + area.width / 2, area.y + area.height / 2)}};
+			Input.touches = new Touch[words.Length / 2];
+			for(int i = 1; i + 1 < words.Length; i += 2){
+				Rect area = Active(words[i]).GetComponent<GUITexture>().pixelInset;
+				TouchPhase phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), words[i + 1]);
+				Input.touches[i / 2] = new Touch {phase = phase, position = new Vector2(area.x + area.width / 2, area.y + area.height / 2)};
+			}
 			Engine.Frame(frameTime);
 			Input.touches = new Touch[0];
 			break;

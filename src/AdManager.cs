@@ -447,9 +447,11 @@ public class AdManager : MonoBehaviour
 		{
 		}
 		
-		// This hide runs on every pass of the banner loop, after the show checks for that
-		// priority.
-		HideBannerAds();
+		// Until a banner is shown, each pass of the banner loop hides the one shown before.
+		if(Constants.shouldBannerAdDisplay)
+		{
+			HideBannerAds();
+		}
 	}		
 	
 	

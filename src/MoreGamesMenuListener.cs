@@ -87,8 +87,9 @@ public class MoreGamesMenuListener : MonoBehaviour {
 		// outside 0 to 6 leave the scene's sprite as it is.
 		switch(int.Parse(Constants.moreGamesFeatureSprite))
 		{
-		// Cases 0 and 6 blank the sprite name but leave the button's normalSprite unchanged.
+		// Cases 0 and 6 blank both, so no feature image shows.
 		case 0:		moreGamesSprite.spriteName = string.Empty;
+					moreGamesSprite.GetComponent<UIButton>().normalSprite = string.Empty;
 					
 					break;
 					
@@ -116,6 +117,7 @@ public class MoreGamesMenuListener : MonoBehaviour {
 					break;
 			
 		case 6:		moreGamesSprite.spriteName = string.Empty;
+					moreGamesSprite.GetComponent<UIButton>().normalSprite = string.Empty;
 					break;
 					
 		default:	break;

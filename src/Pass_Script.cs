@@ -8,10 +8,11 @@ public class Pass_Script : MonoBehaviour {
 	void Update () {
 		for(int i=0; i<Input.touchCount; i++){
 			Touch touch = Input.touches[i];
-			// Every touch rewrites the flag, so the last touch in the list decides it. With no
-			// touches, the flag keeps its previous value.
+			// A touch ending on the button sets the flag and ends the loop; otherwise the last
+			// touch clears it. With no touches, the flag keeps its previous value.
 			if(touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position)){				
 				sphere.GetComponent<Sphere>().pressiPhonePassButton = true;				
+				break;
 			}else{
 				sphere.GetComponent<Sphere>().pressiPhonePassButton = false;
 			}

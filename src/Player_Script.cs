@@ -138,7 +138,7 @@ public class Player_Script : MonoBehaviour {
 						animation.Play("running_ball");
 					}					
 				} else {
-					Speed = 1.0f;
+					currentPlayerRunningSpeed = 1.0f;
 					if(animation.IsPlaying("rest")){
 						animation.Play("starting");
 						currentPlayerRunningSpeed = 1.0f;
@@ -349,9 +349,8 @@ public class Player_Script : MonoBehaviour {
 				animation.Play("running");
 				float stamina_delta2 = Mathf.Clamp(stamina / STAMINA_DIVIDER, STAMINA_MIN, STAMINA_MAX);
 				this.transform.position += this.transform.forward * 13f * Time.deltaTime *  stamina_delta2 * Speed;
-				// relative.z < 1 also holds when the ball is behind the player, so possession is
-				// taken then too.
-				if(relativeBall.z < 1.0f){
+				// Possession is taken once the ball is within 1 of the player.
+				if(relativeBall.magnitude < 1.0f){
 					animation.Play("tackle");
 					state = Player_State.TACKLE;
 					sphere.owner = this.gameObject;
@@ -552,8 +551,8 @@ public class Player_Script : MonoBehaviour {
 					if(inputSteer == 0 && relative.z < 0){
 						inputSteer = 10;
 					}
-					// Only a positive steer rotates the player in this branch.
-					if(inputSteer > 0){
+					// A steer of 0, or none when the target is the player's own spot, keeps the heading.
+					if(Mathf.Abs(inputSteer) > 0){
 						this.transform.Rotate(0,inputSteer*initialDisplacement,0);
 					}
 					if(relative.magnitude < 1.5f){

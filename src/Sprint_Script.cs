@@ -10,8 +10,8 @@ public class Sprint_Script : MonoBehaviour
 	
 	void Update () 
 	{
-		// Each touch overwrites the flag, so the last touch decides; zero touches leave it
-		// unchanged.
+		// A touch held on the button sets the flag and ends the loop; otherwise the last touch
+		// clears it. Zero touches leave it unchanged.
 		for(int num = 0; num < Input.touchCount; num++)
 		{
 			Touch touch = Input.touches[num];
@@ -20,6 +20,7 @@ public class Sprint_Script : MonoBehaviour
 			{
 				ControllerScript.sprintEnabled = true;
 				Debug.Log("Sprint Pressed");
+				break;
 			}
 			else
 			{

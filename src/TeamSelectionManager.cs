@@ -38,8 +38,8 @@ public class TeamSelectionManager : MonoBehaviour {
 			
 			if(ControllerScript.isTorunament)
 			{
-				// In a tournament, teams already picked are kept; an empty name means none has
-				// been picked yet.
+				// In a tournament, teams already picked are kept, and the arrows step on from them;
+				// an empty name means none has been picked yet.
 				if(ControllerScript.team2 == string.Empty)
 				{
 					// The integer Random.Range excludes its max, so the opponent is index 1 to
@@ -51,6 +51,8 @@ public class TeamSelectionManager : MonoBehaviour {
 				{
 					ControllerScript.team1 = arrayOfTeamLogo[indexOfTeam1];
 				}
+				indexOfTeam1 = System.Array.IndexOf(arrayOfTeamLogo, ControllerScript.team1);
+				indexOfTeam2 = System.Array.IndexOf(arrayOfTeamLogo, ControllerScript.team2);
 			}
 			else
 			{

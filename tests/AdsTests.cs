@@ -21,9 +21,11 @@ public class AdsTests : GameTest {
 			Assert.Equal(new[] {1, 1}, Shown(c.state));
 			Assert.Equal(1, Printed(c.ad));
 		}
+		// The main menu hides the earlier banner until its own is shown, and keeps that one.
+		Constants.bOnMainMenuAdmob = "2";
 		Shown(Constants.States.OnMainMenu);
-		Assert.Equal(4, Printed("AdMob hides the banner"));
-		Assert.True(output.ToString().IndexOf("shows a banner") < output.ToString().IndexOf("hides the banner"));
+		Assert.Equal(1, Printed("AdMob hides the banner"));
+		Assert.True(output.ToString().IndexOf("hides the banner") < output.ToString().IndexOf("shows a banner"));
 		Assert.Equal(new[] {1, 0}, Shown(Constants.States.OnMoreScreens));
 		Assert.Equal(1, Printed("Chartboost shows more apps"));
 	}

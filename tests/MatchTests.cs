@@ -27,7 +27,7 @@ public class MatchTests : GameTest {
 
 	[Fact]
 	public void TouchPassButtonKicksOffAndSprintButtonDoublesTheRun () {
-		Play("click StartButton", "frames 40", "touch PassButton Ended", "frames 30");
+		Play("click StartButton", "frames 40", "touch PassButton Ended SprintButton Ended", "frames 30");
 		Assert.Equal(GameObject.Find("Player2"), Ball.owner);
 		Assert.Equal(1, GameStatsScript.ownTeamPasses);
 
@@ -35,7 +35,7 @@ public class MatchTests : GameTest {
 		float z = Z("Player2");
 		Play("frames 10");
 		float walk = Z("Player2") - z;
-		Play("touch SprintButton Stationary");
+		Play("touch SprintButton Stationary PassButton Stationary");
 		Assert.True(ControllerScript.sprintEnabled);
 		z = Z("Player2");
 		Play("frames 10");
@@ -77,7 +77,12 @@ public class MatchTests : GameTest {
 		GameObject thief = OpponentSteals();
 		Play("frames 20");
 		Assert.Equal(thief, Ball.owner);
-		Play("snatch");
+		// The user's player, 2 beside the ball and facing away, does not take it at once.
+		GameObject user = Ball.inputPlayer;
+		user.transform.position = Ball.transform.position + new Vector3(2, -0.3f, 0);
+		user.transform.LookAt(user.transform.position + new Vector3(1, 0, 0));
+		Play("snatch", "frames 1");
+		Assert.Equal(thief, Ball.owner);
 		for(int i = 0; i < 90 && (Ball.owner == null || Ball.owner.tag != "PlayerTeam1"); i++) Play("frames 1");
 		Assert.Equal("PlayerTeam1", Ball.owner.tag);
 		Assert.Equal(Player_Script.Player_State.TACKLE, Ball.owner.GetComponent<Player_Script>().state);

@@ -58,5 +58,9 @@ public class TeamSelectionTests : GameTest {
 		Assert.NotNull(GameObject.Find("UpArrow_2"));
 		Assert.Equal("tournament_semiFinal", GameObject.FindGameObjectWithTag("MatchCaption").GetComponent<UISprite>().spriteName);
 		Assert.Equal(1, Printed("Analytics screen START_SEMIFINAL_TOURNAMENT"));
+		for(int i = 0; i < 8; i++){
+			Play("click DownArrow_2");
+			Assert.NotEqual(pick, ControllerScript.team2);
+		}
 	}
 }

@@ -10,7 +10,7 @@ using UnityEngine;
 /// </summary>
 public static class Program {
 
-	const float frameTime = 1 / 30.0f;
+	public const float frameTime = 1 / 30.0f;
 
 	public static void Main () {
 		Scenes.Start();

@@ -30,7 +30,7 @@ public static class Scenes {
 		});
 		Engine.Run(() => Application.LoadLevel("TeamSelectionScene"));
 		// The first frame is shown before any input can come.
-		Engine.Frame(1 / 30.0f);
+		Engine.Frame(Program.frameTime);
 	}
 
 	static GameObject Kept (string name) {
@@ -98,7 +98,7 @@ public static class Scenes {
 
 	static void Player (string tag, string name, Vector3 position, Transform goal, InGameState_Script inGame) {
 		GameObject player = Tagged(name, tag, position);
-		player.transform.LookAt(new Vector3(0, 0, 0));
+		player.transform.LookAt(Vector3.zero);
 		player.AddComponent<Animation>();
 		player.AddComponent<CapsuleCollider>();
 		Player_Script script = player.AddComponent<Player_Script>();
